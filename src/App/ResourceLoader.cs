@@ -25,5 +25,18 @@ namespace App
                 ResourceBytes = KeyHolder.Decrypt(97L, stream);
             }
         }
+
+        /// <summary>
+        /// The little-endian int stored at that offset of ResourceBytes.
+        /// </summary>
+        internal static int ReadInt(int offset)
+        {
+            return BitConverter.ToInt32(ResourceBytes, offset);
+        }
+
+        internal static int GetInt(int offset)
+        {
+            return ReadInt(offset);
+        }
     }
 }

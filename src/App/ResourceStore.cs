@@ -23,5 +23,14 @@ namespace App
 				StringBytes = KeyHolder.Decrypt(97L, stream);
 			}
 		}
+
+		/// <summary>
+		/// The text stored at that offset of StringBytes: an int byte count, then that many UTF-8
+		/// bytes.
+		/// </summary>
+		internal static string GetString(int offset)
+		{
+			return Encoding.UTF8.GetString(StringBytes, offset + 4, BitConverter.ToInt32(StringBytes, offset));
+		}
 	}
 }
