@@ -59,6 +59,14 @@ namespace App {
         }
         
         /// <summary>
+        /// Empties the card: no message and no picture.
+        /// </summary>
+        public void Reset() {
+            this.SetMessage(string.Empty);
+            this.SetImagePath(string.Empty);
+        }
+        
+        /// <summary>
         /// 使用由设计器用到的资源清理所有正在使用的资源。
         /// </summary>
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>

@@ -1,0 +1,10 @@
+namespace WebInfo
+{
+    internal static class ArrayFactory
+    {
+        internal static string[] Create(int length)
+        {
+            return new string[length];
+        }
+    }
+}

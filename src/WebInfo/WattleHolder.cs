@@ -1,0 +1,20 @@
+namespace WebInfo
+{
+    using System.Windows.Forms;
+
+    internal static class WattleHolder
+    {
+        /// <summary>
+        /// Shows the image file at path; an empty path clears the picture.
+        /// </summary>
+        internal static void SetImage(PictureBox pictureBox, string path)
+        {
+            if (path.Length == 0)
+            {
+                pictureBox.Image = null;
+                return;
+            }
+            pictureBox.Load(path);
+        }
+    }
+}
