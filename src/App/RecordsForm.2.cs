@@ -75,7 +75,7 @@ namespace App
             panelDetail.Visible = ResourceLoader.GetInt(4596) != 0;
             await _hubClient.SendAsync(ResourceStore.GetString(5832), null, null, ResourceLoader.GetInt(4600));
             // Runs once SendAsync's task completes.
-            RefreshBalance();
+            RefreshBalanceFromServer();
         }
 
         /// <summary>
