@@ -39,7 +39,12 @@ namespace App
             {
                 messageTimerActive = ResourceLoader.GetInt(4452) != 0;
                 // Keeping the timer in a field stops it from being collected before it fires.
-                // HideStatusMessage runs on a thread-pool thread.
+                // HideStatusMessage runs on a thread-pool thread. The previous timer is disposed
+                // so it cannot hide this newer message early.
+                if (MessageTimer != null)
+                {
+                    MessageTimer.Dispose();
+                }
                 MessageTimer = new System.Threading.Timer(callback, null, duration, ResourceLoader.GetInt(4456));
             }
         }
