@@ -73,7 +73,7 @@ namespace App
             // The length is read at 3176, then eleven indices at 3180 through 3220 (3180 + 4 ×
             // 10). An index that is not below the stored length throws IndexOutOfRangeException
             // and aborts the whole initializer.
-            string[] errors = ArrayFactory.Create(ResourceLoader.ReadInt(3176));
+            string[] errors = new string[ResourceLoader.ReadInt(3176)];
             errors[ResourceLoader.ReadInt(3180)] = string.Empty;
             // Nine slots read string offset 2624, so one stored text serves all nine, and changing
             // it changes them all.
@@ -92,7 +92,7 @@ namespace App
 
             // The length is read at 3224, then eleven indices at 3228 through 3268. Four slots
             // share offset 2661 and four share offset 2672.
-            string[] warnings = ArrayFactory.Create(ResourceLoader.ReadInt(3224));
+            string[] warnings = new string[ResourceLoader.ReadInt(3224)];
             warnings[ResourceLoader.ReadInt(3228)] = string.Empty;
             warnings[ResourceLoader.ReadInt(3232)] = ResourceStore.GetString(2646);
             warnings[ResourceLoader.ReadInt(3236)] = ResourceStore.GetString(2661);
@@ -108,7 +108,7 @@ namespace App
 
             // The length is read at 3272, then eleven indices at 3276 through 3316. Offsets 2696
             // and 2717 are each used four times.
-            string[] infos = ArrayFactory.Create(ResourceLoader.ReadInt(3272));
+            string[] infos = new string[ResourceLoader.ReadInt(3272)];
             infos[ResourceLoader.ReadInt(3276)] = string.Empty;
             infos[ResourceLoader.ReadInt(3280)] = ResourceStore.GetString(2679);
             infos[ResourceLoader.ReadInt(3284)] = ResourceStore.GetString(2696);
@@ -123,7 +123,7 @@ namespace App
             InfoMessages = infos;
 
             // The length is read at 3320, then eleven indices at 3324 through 3364.
-            string[] buttons = ArrayFactory.Create(ResourceLoader.ReadInt(3320));
+            string[] buttons = new string[ResourceLoader.ReadInt(3320)];
             buttons[ResourceLoader.ReadInt(3324)] = string.Empty;
             buttons[ResourceLoader.ReadInt(3328)] = ResourceStore.GetString(2193);
             buttons[ResourceLoader.ReadInt(3332)] = ResourceStore.GetString(2759);
@@ -143,7 +143,7 @@ namespace App
 
             // The length is read at 3368, then 21 indices at 3372 through 3452. The literal ""
             // here and string.Empty above hold the same value.
-            string[] dialogs = ArrayFactory.Create(ResourceLoader.ReadInt(3368));
+            string[] dialogs = new string[ResourceLoader.ReadInt(3368)];
             dialogs[ResourceLoader.ReadInt(3372)] = "";
             dialogs[ResourceLoader.ReadInt(3376)] = ResourceStore.GetString(2894);
             dialogs[ResourceLoader.ReadInt(3380)] = ResourceStore.GetString(2915);
@@ -169,7 +169,7 @@ namespace App
 
             // The length is read at 3456, then 18 indices at 3460 through 3528. Offset 2468 is
             // also read by LogTexts.
-            string[] statuses = ArrayFactory.Create(ResourceLoader.ReadInt(3456));
+            string[] statuses = new string[ResourceLoader.ReadInt(3456)];
             statuses[ResourceLoader.ReadInt(3460)] = "";
             statuses[ResourceLoader.ReadInt(3464)] = ResourceStore.GetString(3258);
             statuses[ResourceLoader.ReadInt(3468)] = ResourceStore.GetString(3263);
@@ -192,7 +192,7 @@ namespace App
 
             // The length is read at 3532, then 36 indices at 3536 through 3676, since (3676 -
             // 3536) / 4 + 1 = 36. Offset 2548 is also read by HelpTexts.
-            string[] logs = ArrayFactory.Create(ResourceLoader.ReadInt(3532));
+            string[] logs = new string[ResourceLoader.ReadInt(3532)];
             logs[ResourceLoader.ReadInt(3536)] = "";
             logs[ResourceLoader.ReadInt(3540)] = ResourceStore.GetString(2452);
             logs[ResourceLoader.ReadInt(3544)] = ResourceStore.GetString(2468);
@@ -232,7 +232,7 @@ namespace App
             LogTexts = logs;
 
             // The length is read at 3680, then 36 indices at 3684 through 3824.
-            string[] helps = ArrayFactory.Create(ResourceLoader.ReadInt(3680));
+            string[] helps = new string[ResourceLoader.ReadInt(3680)];
             helps[ResourceLoader.ReadInt(3684)] = "";
             helps[ResourceLoader.ReadInt(3688)] = ResourceStore.GetString(2439);
             helps[ResourceLoader.ReadInt(3692)] = ResourceStore.GetString(2455);
@@ -272,7 +272,7 @@ namespace App
             HelpTexts = helps;
 
             // The length is read at 3828, then 16 indices at 3832 through 3892.
-            string[] tooltips = ArrayFactory.Create(ResourceLoader.ReadInt(3828));
+            string[] tooltips = new string[ResourceLoader.ReadInt(3828)];
             tooltips[ResourceLoader.ReadInt(3832)] = "";
             tooltips[ResourceLoader.ReadInt(3836)] = ResourceStore.GetString(4246);
             tooltips[ResourceLoader.ReadInt(3840)] = ResourceStore.GetString(4275);
@@ -293,7 +293,7 @@ namespace App
 
             // The length is read at 3896, then 23 indices at 3900 through 3988. Offset 3988 is the
             // last integer offset read here.
-            string[] menus = ArrayFactory.Create(ResourceLoader.ReadInt(3896));
+            string[] menus = new string[ResourceLoader.ReadInt(3896)];
             menus[ResourceLoader.ReadInt(3900)] = "";
             menus[ResourceLoader.ReadInt(3904)] = ResourceStore.GetString(4587);
             menus[ResourceLoader.ReadInt(3908)] = ResourceStore.GetString(4608);
