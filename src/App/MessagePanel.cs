@@ -45,7 +45,7 @@ namespace App {
             // The outer assignment overwrites the raw value stored just above, so GetMessage
             // returns the combined text. Blank input stores and shows "" rather than the stored
             // text alone.
-            this.messageLabel.Text = this.message = (!string.IsNullOrWhiteSpace(value) ? string.Concat(value, ResourceNameBuilder.Build(ResourceLoader.ReadInt(2788))) : "");
+            this.messageLabel.Text = this.message = (!string.IsNullOrWhiteSpace(value) ? string.Concat(value, ResourceStore.GetString(ResourceLoader.ReadInt(2788))) : "");
         }
 
         public string GetImagePath() {
@@ -55,7 +55,7 @@ namespace App {
         public void SetImagePath(string value) {
             // Same rule as SetMessage, but combined with the value at 2792 instead of 2788. Blank
             // input clears the path to "".
-            WattleHolder.SetImage(this.pictureBox, this.imagePath = (!string.IsNullOrWhiteSpace(value) ? string.Concat(value, ResourceNameBuilder.Build(ResourceLoader.ReadInt(2792))) : ""));
+            WattleHolder.SetImage(this.pictureBox, this.imagePath = (!string.IsNullOrWhiteSpace(value) ? string.Concat(value, ResourceStore.GetString(ResourceLoader.ReadInt(2792))) : ""));
         }
         
         /// <summary>
