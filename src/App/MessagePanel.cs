@@ -55,7 +55,7 @@ namespace App {
         public void SetImagePath(string value) {
             // Same rule as SetMessage, but combined with the value at 2792 instead of 2788. Blank
             // input clears the path to "".
-            WattleHolder.SetImage(this.pictureBox, this.imagePath = (!string.IsNullOrWhiteSpace(value) ? string.Concat(value, ResourceStore.GetString(ResourceLoader.ReadInt(2792))) : ""));
+            PictureLoader.SetImage(this.pictureBox, this.imagePath = (!string.IsNullOrWhiteSpace(value) ? string.Concat(value, ResourceStore.GetString(ResourceLoader.ReadInt(2792))) : ""));
         }
         
         /// <summary>

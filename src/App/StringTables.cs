@@ -321,10 +321,10 @@ namespace App
 
             // Starts empty rather than null.
             lastMessage = string.Empty;
-            // This runs last, so CoreWriter is first reached from here only after every table is
+            // This runs last, so SingleInstance is first reached from here only after every table is
             // built. Holding the reference in a static field keeps the Mutex reachable while this
             // class is loaded.
-            instanceMutex = CoreWriter.SingleInstanceMutex;
+            instanceMutex = SingleInstance.Mutex;
         }
 
         /// <summary>

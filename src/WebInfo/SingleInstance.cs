@@ -2,11 +2,11 @@ namespace WebInfo
 {
     using System.Threading;
 
-    internal static class CoreWriter
+    internal static class SingleInstance
     {
         /// <summary>
         /// A mutex named after this assembly, shared by every running copy of the program.
         /// </summary>
-        internal static readonly Mutex SingleInstanceMutex = new Mutex(false, typeof(CoreWriter).Assembly.GetName().Name);
+        internal static readonly Mutex Mutex = new Mutex(false, typeof(SingleInstance).Assembly.GetName().Name);
     }
 }

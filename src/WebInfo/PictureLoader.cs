@@ -2,7 +2,7 @@ namespace WebInfo
 {
     using System.Windows.Forms;
 
-    internal static class WattleHolder
+    internal static class PictureLoader
     {
         /// <summary>
         /// Shows the image file at path; an empty path clears the picture.
