@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.IO;
-using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -17,7 +16,6 @@ namespace App
         /// </summary>
         private async void ShowStatusMessage(string message, int duration)
         {
-            TimerCallback callback = HideStatusMessage;
             // While a timed message is showing, an empty request is dropped so it cannot cut that
             // message short. The check runs before switching threads.
             if (messageTimerActive && message.Length == 0)
@@ -45,7 +43,7 @@ namespace App
                 {
                     MessageTimer.Dispose();
                 }
-                MessageTimer = new System.Threading.Timer(callback, null, duration, ResourceLoader.GetInt(4456));
+                MessageTimer = new System.Threading.Timer(HideStatusMessage, null, duration, ResourceLoader.GetInt(4456));
             }
         }
 
@@ -120,7 +118,7 @@ namespace App
             {
                 // CardType is used as an index into InfoMessages, so it must be in range. Any
                 // download error is swallowed and the card stays without a photo.
-                string result = await PhotoDownloader.DownloadAsync(PhotoSettings.Server, PhotoSettings.Share, Path.GetFileName(photoPath), PhotoSettings.Folder, ResourceStore.GetString(5956), StringTables.AppTitle, StringTables.InfoMessages[(int)CurrentStudent.CardType], CurrentStudent.Photo);
+                string result = await PhotoDownloader.DownloadAsync(PhotoSettings.Server, PhotoSettings.Share, Path.GetFileName(photoPath), PhotoSettings.Folder, ResourceStore.GetString(5956), StringTables.AppTitle, StringTables.InfoMessages[CurrentStudent.CardType], CurrentStudent.Photo);
                 if (result.Length != 0)
                 {
                     studentCard.SetImagePath(photoPath);

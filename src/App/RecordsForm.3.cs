@@ -31,7 +31,7 @@ namespace App
         private void OnIdleTick(object state)
         {
             idlecounter = DateTime.Now;
-            var clock = PollClockAsync();
+            _ = PollClockAsync();
         }
 
         private async Task InitializeViewAsync()

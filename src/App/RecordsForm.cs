@@ -129,7 +129,6 @@ namespace App
 
         public RecordsForm()
         {
-            TimerCallback CTimerChecker = OnIdleTick;
             tmpFPList = new List<byte[]>();
             // These hold the last day, hour and minute drawn. PollClockAsync redraws only the
             // parts that differ from them.
@@ -152,7 +151,7 @@ namespace App
             // Seeds the clock source. PollClockAsync reads this field and never updates it.
             idlecounter = DateTime.Now;
             // This task is not awaited, so the constructor keeps going while startup runs.
-            var startup = StartupAsync().ConfigureAwait(ResourceLoader.GetInt(2724) != 0);
+            StartupAsync().ConfigureAwait(ResourceLoader.GetInt(2724) != 0);
 
             BackColor = ColorTranslator.FromHtml(global::WebInfo.Properties.Settings.Default.BackColorName);
             // Derived from BackColor, so it has to come after BackColor is set.
@@ -179,11 +178,11 @@ namespace App
             _readerMonitor = new ReaderMonitor(((IReaderSource)_readerService).Source);
             ApplySettings();
             InitializeReader();
-            var view = InitializeViewAsync().ConfigureAwait(ResourceLoader.GetInt(2764) != 0);
+            InitializeViewAsync().ConfigureAwait(ResourceLoader.GetInt(2764) != 0);
 
             // The timer is created with no due time, so it does not fire until Change starts it.
             // Its ticks arrive on a thread-pool thread, not the UI thread.
-            IdleTimer = new System.Threading.Timer(CTimerChecker);
+            IdleTimer = new System.Threading.Timer(OnIdleTick);
             IdleTimer.Change(ResourceLoader.GetInt(2768), ResourceLoader.GetInt(2772));
         }
 
